@@ -1,0 +1,17 @@
+using System.Resources;
+
+namespace LinradIcomNetworkCom;
+
+static class ApplicationConfiguration
+{
+    /// <summary>
+    ///  Initializes the application configuration.
+    /// </summary>
+    public static void Initialize()
+    {
+        Application.EnableVisualStyles();
+        // Must be called before the first window is created; later calls throw.
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.SetHighDpiMode(HighDpiMode.SystemAware);
+    }
+}
