@@ -12,6 +12,8 @@ static class ApplicationConfiguration
         Application.EnableVisualStyles();
         // Must be called before the first window is created; later calls throw.
         Application.SetCompatibleTextRenderingDefault(false);
+#if NET
         Application.SetHighDpiMode(HighDpiMode.SystemAware);
+#endif
     }
 }
