@@ -221,8 +221,10 @@ namespace LinradIcomNetworkCom {
     }
 
     private void SetFreqBut_Click(object sender, EventArgs e) {
-      // Same computation as freqInBox_TextChanged, applied to the current input.
+      // Same computation as freqInBox_TextChanged, applied to the current input. The output is
+      // cleared first, so that an unchanged value still raises freqOutBox_TextChanged and is sent.
       if (double.TryParse(freqInBox.Text, out double frequency)) {
+        freqOutBox.Text = "";
         if (DivBy10Box.Checked) {
           // Worked example: input 18050000 with shift 500 gives (18050000 + 5000) / 10000 =
           // 1805.500. The input is taken as ten times the Hz value, so the shift is scaled to
