@@ -43,8 +43,8 @@ namespace LinradIcomNetworkCom.Tests {
       Form.Invoke(action);
     }
 
-    public T Find<T>(string name) where T : Control {
-      return (T)Form.Controls.Find(name, true)[0];
+    public T Find<T>(string name, Form form = null) where T : Control {
+      return (T)(form ?? Form).Controls.Find(name, true)[0];
     }
 
     /// <summary>
@@ -166,10 +166,10 @@ namespace LinradIcomNetworkCom.Tests {
       Settings.Default.Reload();
       app.Do(() => {
         using (var started = new Form1()) {
-          Assert.Equal("2", started.Controls.Find("radioNumBox", true)[0].Text);
-          Assert.True(((CheckBox)started.Controls.Find("DivBy10Box", true)[0]).Checked);
-          Assert.True(((RadioButton)started.Controls.Find("but30", true)[0]).Checked);
-          Assert.Equal("250", started.Controls.Find("textBox30", true)[0].Text);
+          Assert.Equal("2", app.Find<ComboBox>("radioNumBox", started).Text);
+          Assert.True(app.Find<CheckBox>("DivBy10Box", started).Checked);
+          Assert.True(app.Find<RadioButton>("but30", started).Checked);
+          Assert.Equal("250", app.Find<TextBox>("textBox30", started).Text);
           Assert.Equal(250, started.shift);
         }
       });
