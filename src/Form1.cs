@@ -124,6 +124,10 @@ namespace LinradIcomNetworkCom {
         }
       } catch (Exception ex) {
         Console.WriteLine("Error: " + ex.StackTrace);
+        // Without the listener no frequency arrives, so the user is told, e.g. when the port is in use.
+        if (ex is SocketException) {
+          MessageBox.Show("Frequencies cannot be received on TCP port " + PORT_NO + ": " + ex.Message);
+        }
       }
     }
 
