@@ -1,5 +1,3 @@
-using System.Resources;
-
 namespace LinradIcomNetworkCom;
 
 static class ApplicationConfiguration
